@@ -67,6 +67,11 @@ public class CloseMessenger : MonoBehaviour {
 
     public void Close()
     {
+        if (DoPause)
+        {
+            GridManagement.MyInstance.IsPaused = false;
+        }
+
         this.gameObject.SetActive(false);
     }
 
@@ -80,7 +85,7 @@ public class CloseMessenger : MonoBehaviour {
         // Only the release closes; the press itself is ignored.
         if (!isPressed)
         {
-            if (DoPause)
+            if (DoPause && CanClose)
             {
                 GridManagement.MyInstance.IsPaused = false;
             }

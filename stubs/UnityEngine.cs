@@ -1,48 +1,48 @@
-// Stand-in for the Unity engine: only what is called here.
+// Stand-in for the Unity engine.
 using System.Reflection;
 
-namespace UnityEngine {
-    public class MonoBehaviour {
-        public GameObject gameObject;
+namespace UnityEngine;
 
-        public static void Destroy(GameObject obj)
+public class MonoBehaviour {
+    public GameObject gameObject;
+
+    public static void Destroy(GameObject obj)
+    {
+        obj.destroyed = true;
+    }
+}
+
+public class GameObject {
+    public bool activeSelf = true;
+    public bool destroyed;
+    MonoBehaviour script;
+
+    public T AddComponent<T>() where T : MonoBehaviour, new()
+    {
+        script = new T { gameObject = this };
+        SendMessage("Awake");
+        return (T)script;
+    }
+
+    public void SetActive(bool value)
+    {
+        bool shown = value && !activeSelf;
+        activeSelf = value;
+        if (shown)
         {
-            obj.destroyed = true;
+            SendMessage("OnEnable");
         }
     }
 
-    public class GameObject {
-        public bool activeSelf = true;
-        public bool destroyed;
-        MonoBehaviour script;
-
-        public T AddComponent<T>() where T : MonoBehaviour, new()
+    public void SendMessage(string methodName)
+    {
+        if (!destroyed)
         {
-            script = new T { gameObject = this };
-            SendMessage("Awake");
-            return (T)script;
-        }
-
-        public void SetActive(bool value)
-        {
-            bool shown = value && !activeSelf;
-            activeSelf = value;
-            if (shown)
-            {
-                SendMessage("OnEnable");
-            }
-        }
-
-        public void SendMessage(string methodName)
-        {
-            if (!destroyed)
-            {
-                script.GetType().GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(script, null);
-            }
+            script.GetType().GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(script, null);
         }
     }
+}
 
-    public class Time {
-        public static float deltaTime;
-    }
+public class Time {
+    public static float deltaTime;
 }

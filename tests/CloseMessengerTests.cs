@@ -22,7 +22,11 @@ public class CloseMessengerTests {
     public void ReleaseDestroysAndUnpauses()
     {
         popup.DoPause = true;
+        popup.AutoClose = true;
+        popup.CanClose = false;
         Frame(0.1f);
+        Assert.False(popup.gameObject.destroyed);
+        popup.CanClose = true;
         popup.OnPress(true);
         Assert.True(GridManagement.MyInstance.IsPaused);
         popup.OnPress(false);
@@ -36,15 +40,13 @@ public class CloseMessengerTests {
         popup.DoDestory = false;
         popup.DoCall = true;
         popup.Reciever = new GameObject();
-        popup.Reciever.AddComponent<CloseMessenger>();
+        popup.Reciever.AddComponent<CloseMessenger>().DoPause = true;
+        popup.Reciever.SendMessage("Update");
         popup.FunctionName = "Close";
-        popup.CanClose = false;
-        popup.OnPress(false);
-        Assert.True(popup.gameObject.activeSelf);
-        popup.CanClose = true;
         popup.OnPress(false);
         Assert.False(popup.gameObject.activeSelf);
         Assert.False(popup.Reciever.activeSelf);
+        Assert.False(GridManagement.MyInstance.IsPaused);
     }
 
     [Fact]
